@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class GunShot : MonoBehaviour
+{
+    private RaycastHit shot;
+
+    public int damageAmount = 1;
+    
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    /// <summary>
+    /// Casts from this object's forward direction. Ammo is checked here but only GunFire spends it.
+    /// </summary>
+    public void GunFireFunction()
+    {
+        if(DataPanelScrip.currentAmmoLevel>0)
+        {
+            if (Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out shot))                // Raycasting a bullet (far into the tap)
+            {
+                // SendMessage requires a receiver by default, so hitting an object without
+                // BaloonLife logs an error.
+                shot.transform.SendMessage("BaloonLife", damageAmount);             // Sending MSG (with argument) to the hit baloon.
+            }
+        }
+        
+    }
+}
