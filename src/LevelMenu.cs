@@ -86,26 +86,26 @@ public class LevelMenu : MonoBehaviour {
             muteButton.image.overrideSprite = muteOn;
         }
 
-        // Covers indices 0..28 only. Index 29 is handled separately below, and its lock object is
-        // never toggled here. The lock and tick for index i follow level i's own stored score
-        // against its own target. PlayerPrefs.GetInt returns 0 for a missing key, and every target
-        // is at least 4, so a level never played always shows as not completed.
+        // Covers indices 0..28 only; index 29's tick is handled separately below. The tick for
+        // index i follows level i's own stored score against its own target, and the lock of the
+        // next level, i+1, opens with it, so level one's lock keeps whatever state the scene gave
+        // it. PlayerPrefs.GetInt returns 0 for a missing key, and every target is at least 4, so a
+        // level never played always shows as not completed.
         for (int i = 0; i < 29; i++)
         {
             if (PlayerPrefs.GetInt(levelScores[i]) >= levelTarget[i])
             {
-                levelLock[i].SetActive(false);
+                levelLock[i+1].SetActive(false);
                 levelCompletionImg[i].SetActive(true);
             }
             else
             {
-                levelLock[i].SetActive(true);
+                levelLock[i+1].SetActive(true);
                 levelCompletionImg[i].SetActive(false);
             }
         }
 
-        // Only the completion image is set for the last level. Its lock object keeps whatever
-        // state the scene gave it.
+        // Only the completion image is set for the last level; its lock follows level 29 above.
         if (PlayerPrefs.GetInt(levelScores[29]) >= levelTarget[29])
         {
             levelCompletionImg[29].SetActive(true);  
@@ -1760,8 +1760,7 @@ public class LevelMenu : MonoBehaviour {
         }
     }
     /// <summary>
-    /// The last level. Its unlock follows level 29's score like the others, but Start never toggles
-    /// its lock icon.
+    /// The last level. Its unlock follows level 29's score like the others.
     /// </summary>
     public void LevelThirty()
     {
