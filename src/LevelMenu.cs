@@ -45,7 +45,7 @@ public class LevelMenu : MonoBehaviour {
     /// exactly as spelled here, including "LevelNinteenScore". Renaming one would read back 0 and
     /// relock later levels.
     /// </summary>
-    string[] levelScores = { "LevelOneScore", "LevelTwoScore", "LevelThreeScore", "LevelFourScore", "LevelFiveScore", "LevelSixScore", "LevelSevenScore", "LevelEightScore", "LevelNineScore", "LevelTenScore", "LevelElevenScore", "LevelTwelveScore", "LevelThirteenScore", "LevelFourteenScore", "LevelFifteenScore", "LevelSixteenScore", "LevelSeventeenScore", "LevelEighteenScore", "LevelNinteenScore", "LevelTwentyScore", "LevelTwentyOneScore", "LevelTwentyTwoScore", "LevelTwentyThreeScore", "LevelTwentyFourScore", "LevelTwentyFiveScore", "LevelTwentySixScore", "LevelTwentySevenScore", "LevelTwentyEightScore", "LevelTwentyNineScore", "LevelThirtyScore" };
+    public static string[] levelScores = { "LevelOneScore", "LevelTwoScore", "LevelThreeScore", "LevelFourScore", "LevelFiveScore", "LevelSixScore", "LevelSevenScore", "LevelEightScore", "LevelNineScore", "LevelTenScore", "LevelElevenScore", "LevelTwelveScore", "LevelThirteenScore", "LevelFourteenScore", "LevelFifteenScore", "LevelSixteenScore", "LevelSeventeenScore", "LevelEighteenScore", "LevelNinteenScore", "LevelTwentyScore", "LevelTwentyOneScore", "LevelTwentyTwoScore", "LevelTwentyThreeScore", "LevelTwentyFourScore", "LevelTwentyFiveScore", "LevelTwentySixScore", "LevelTwentySevenScore", "LevelTwentyEightScore", "LevelTwentyNineScore", "LevelThirtyScore" };
 
     /// <summary>
     /// Balloons needed to count a level as completed, indexed by level number minus one. All four
@@ -57,11 +57,11 @@ public class LevelMenu : MonoBehaviour {
     /// Ammunition shown on the details panel for each level. It is display only here, since this
     /// class uses these values for nothing else.
     /// </summary>
-    int[] totalBullets =  { 6, 12, 9, 12, 9, 6, 6, 6, 12, 12, 13, 12, 13, 12, 12, 9, 12, 12, 13, 12, 20, 20, 20, 20, 20, 7, 9, 9, 9, 15 };
+    public static int[] totalBullets =  { 6, 12, 9, 12, 9, 6, 6, 6, 12, 12, 13, 12, 13, 12, 12, 9, 12, 12, 13, 12, 20, 20, 20, 20, 20, 7, 9, 9, 9, 15 };
     /// <summary>
     /// Time limit shown on the details panel, in the same index order as levelTarget.
     /// </summary>
-    int[] totalLevelDur = { 20, 30, 20, 30, 20, 20, 20, 20, 30, 30, 30, 30, 30, 30, 30, 20, 30, 30, 30, 30, 40, 40, 50, 50, 60, 20, 30, 30, 30, 60 };
+    public static int[] totalLevelDur = { 20, 30, 20, 30, 20, 20, 20, 20, 30, 30, 30, 30, 30, 30, 30, 20, 30, 30, 30, 30, 40, 40, 50, 50, 60, 20, 30, 30, 30, 60 };
 
 	/// <summary>
 	/// Resets shared gameplay statics before any level is chosen, so a level starts from these
