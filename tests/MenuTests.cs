@@ -8,6 +8,9 @@ public class MenuTests : Play
     [Fact]
     public void MenuOpensWithEventSpeedRateSpriteAndBanner()
     {
+        BaloonScrip.balloonSpeed = Vector3.zero;
+        BalloonManager.ballonFreq = 1;
+        Host.Start();
         Assert.Equal("Menu", Scene);
         Assert.Contains("Analytics event: MainMenu", Printed);
         Assert.Contains("Banner ad banner-ad-unit-placeholder loads at Bottom", Printed);
