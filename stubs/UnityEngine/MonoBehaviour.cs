@@ -143,7 +143,8 @@ namespace UnityEngine
                     script.Call("Update");
                 }
             }
-            foreach (MonoBehaviour script in Components<MonoBehaviour>())
+            // Scripts made during this frame are left out: their coroutines are not due before the next.
+            foreach (MonoBehaviour script in scripts)
             {
                 script.ResumeCoroutines();
             }
