@@ -186,8 +186,8 @@ public static class Host
     }
 
     /// <summary>
-    /// The scene, its active Texts, and as fits the scene the level buttons, the balloons up and
-    /// the camera.
+    /// The scene, its active Texts, and as fits the scene the mute button, the level buttons, the
+    /// balloons up, the camera, the crosshair's kick and the revolving body.
     /// </summary>
     public static string Screen()
     {
@@ -200,6 +200,8 @@ public static class Host
                 screen.Append(text.name + ": " + text.text?.Replace("\n", " ") + "\n");
             }
         }
+        Button mute = Object.FindObjectOfType<MainMenu>()?.muteButton ?? menu?.muteButton;
+        screen.Append(mute != null ? "mute button: " + mute.image.overrideSprite?.name + "\n" : "");
         if (menu != null)
         {
             for (int i = 0; i < menu.levelText.Length; i++)
@@ -227,6 +229,10 @@ public static class Host
             Vector3 angles = look.transform.rotation.eulerAngles;
             screen.Append(string.Format(CultureInfo.InvariantCulture, "camera: yaw {0:F1}, pitch {1:F1}\n", Signed(angles.y), -Signed(angles.x)));
         }
+        CrossAnimation cross = Object.FindObjectOfType<CrossAnimation>();
+        screen.Append(cross != null && cross.Upcurs.GetComponent<Animator>().enabled ? "crosshair: kicking\n" : "");
+        RevolingScript body = Object.FindObjectOfType<RevolingScript>();
+        screen.Append(body != null ? string.Format(CultureInfo.InvariantCulture, "revolving body: roll {0:F1}\n", body.transform.rotation.eulerAngles.z) : "");
         return screen.ToString();
     }
 

@@ -29,7 +29,7 @@ public static class Scenes
                 break;
             case "ShootRoom":
                 Level();
-                Add<ShootRoom>("ShootRoom").balloonSpot = Targets(10);
+                Add<ShootRoom>("ShootRoom").balloonSpot = Targets(10, 7);
                 break;
             case "LevelOne":
             case "LevelTwo":
@@ -132,31 +132,52 @@ public static class Scenes
     }
 
     /// <summary>
-    /// Inactive balloons 15 ahead of the camera: the first straight ahead, the others to either
-    /// side and in rows above. Every fourth from the third bobs up and down, every fourth from the
-    /// fourth circles.
+    /// The seven motions of LinearMove and MovingCircle, by tag, in the order the moving targets
+    /// take them; front and Untagged go round, the others are LinearMove's.
     /// </summary>
-    static GameObject[] Targets(int count)
+    static readonly string[] Motions = { "HorizontalTop", "VerticalUp", "front", "HorizontalDown", "VerticalDown", "Untagged", "Disk" };
+
+    /// <summary>
+    /// Inactive balloons 15 ahead of the camera: the first straight ahead, the others to either
+    /// side and in rows above. Every fourth from the third and every fourth from the fourth move,
+    /// taking the motions in turn. The spots from pairsFrom on hold two balloons side by side.
+    /// </summary>
+    static GameObject[] Targets(int count, int pairsFrom = int.MaxValue)
     {
         var targets = new GameObject[count];
+        int moving = 0;
         for (int i = 0; i < count; i++)
         {
-            targets[i] = Balloon("Target" + (i + 1), null);
+            targets[i] = i < pairsFrom ? Balloon("Target" + (i + 1), null) : Pair("Target" + (i + 1));
             int column = i % 6, side = column % 2 == 1 ? 1 : -1;
             targets[i].transform.position = new Vector3((column + 1) / 2 * 3 * side, i / 6 * 3, 15);
-            if (i % 4 == 2)
+            if (i % 4 >= 2)
             {
-                targets[i].tag = "VerticalUp";
-                targets[i].AddComponent<LinearMove>();
-            }
-            if (i % 4 == 3)
-            {
-                targets[i].tag = "front";
-                targets[i].AddComponent<MovingCircle>();
+                targets[i].tag = Motions[moving++ % Motions.Length];
+                if (targets[i].CompareTag("front") || targets[i].CompareTag("Untagged"))
+                {
+                    targets[i].AddComponent<MovingCircle>();
+                }
+                else
+                {
+                    targets[i].AddComponent<LinearMove>();
+                }
             }
             targets[i].SetActive(false);
         }
         return targets;
+    }
+
+    /// <summary>
+    /// A spot that holds two balloons side by side; it moves them both when it moves.
+    /// </summary>
+    static GameObject Pair(string name)
+    {
+        GameObject spot = new GameObject(name);
+        spot.AddComponent<Rigidbody>();
+        Balloon(name + "Left", spot.transform).transform.position = new Vector3(-0.75f, 0, 0);
+        Balloon(name + "Right", spot.transform).transform.position = new Vector3(0.75f, 0, 0);
+        return spot;
     }
 
     /// <summary>

@@ -3,8 +3,8 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Starts a mission with the chosen level's bullets and time limit, and ends it when the time or
-/// the ammo runs out: the best score is stored and the level menu comes back.
+/// Starts a mission with the chosen level's bullets, time limit and balloon rate, and ends it
+/// when the time or the ammo runs out: the best score is stored and the level menu comes back.
 /// </summary>
 public class MissionManager : MonoBehaviour
 {
@@ -15,6 +15,7 @@ public class MissionManager : MonoBehaviour
         DataPanelScrip.balloonShot = 0;
         DataPanelScrip.currentAmmoLevel = LevelMenu.totalBullets[LevelMenu.levelSelection];
         BaloonScrip.bulletsIncreament = 10;                                                                 // Ammobox gives 10 bullets.
+        BalloonManager.ballonFreq = 1;                                                                      // One balloon or box a second; the menus set 3 back.
         LinearMove.linearSpeedX = 3;                                                                        // Sways 4 units each side.
         LinearMove.linearSpeedY = 4;                                                                        // Bobs 2 units each side.
         LinearMove.rotAmount = 30;                                                                          // Small spin for disks.

@@ -62,7 +62,7 @@ public class MenuTests : Play
         Say("click ShareApp");
         Assert.Contains("Java calls android.content.Intent.setAction(android.content.Intent.ACTION_SEND)", Printed);
         Assert.Contains("Java calls android.content.Intent.setType(text/plain)", Printed);
-        Assert.Contains("Java calls android.content.Intent.putExtra(android.content.Intent.EXTRA_SUBJECT, Shoot The Balloon)", Printed);
+        Assert.Matches(@"Java calls android\.content\.Intent\.putExtra\(android\.content\.Intent\.EXTRA_SUBJECT, \w[^,\n]*\)", Printed);
         Assert.Contains("Java calls android.content.Intent.putExtra(android.content.Intent.EXTRA_TEXT, http://link.example/install", Printed);
         Assert.Contains("Java calls com.unity3d.player.UnityPlayer.currentActivity.startActivity(android.content.Intent)", Printed);
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -63,18 +64,59 @@ public class MissionTests : Play
     }
 
     [Fact]
-    public void MovingScriptsMoveTheirBodies()
+    public void EachMotionMovesItsBodyAsItsTagSaysAndTheRevolvingBodyTurns()
     {
-        StartLevel(0);
-        Vector3 bobbing = Targets[2].transform.position, circling = Targets[3].transform.position;
-        Say("wait 0.5");
-        Assert.True(Targets[2].transform.position.y > bobbing.y + 1 && Targets[2].transform.position.x == bobbing.x);
-        Assert.True(Targets[3].transform.position.x > circling.x + 1 && Targets[3].transform.position.z > circling.z);
+        var moved = new Dictionary<string, Vector3>();
+        Vector3 diskAngles = Vector3.zero;
+        foreach (int level in new[] { 1, 16 })  // Levels 2 and 17 show the seven motions between them.
+        {
+            Host.Start();
+            StartLevel(level);
+            GameObject[] moving = Targets.Where(target => target.activeSelf && (target.GetComponent<LinearMove>() != null || target.GetComponent<MovingCircle>() != null)).ToArray();
+            Vector3[] from = moving.Select(target => target.transform.position).ToArray();
+            Say("wait 0.5");
+            for (int i = 0; i < moving.Length; i++)
+            {
+                moved[moving[i].tag] = moving[i].transform.position - from[i];
+            }
+            diskAngles = moving.FirstOrDefault(target => target.CompareTag("Disk"))?.transform.rotation.eulerAngles ?? diskAngles;
+        }
+        Assert.Equal(7, moved.Count);
+        Assert.True(moved["HorizontalTop"].x > 1 && moved["HorizontalDown"].x < -1);
+        Assert.True(moved["VerticalUp"].y > 1 && moved["VerticalDown"].y < -1);
+        Assert.All(new[] { "HorizontalTop", "HorizontalDown" }, tag => Assert.True(moved[tag].y == 0 && moved[tag].z == 0));
+        Assert.All(new[] { "VerticalUp", "VerticalDown" }, tag => Assert.True(moved[tag].x == 0 && moved[tag].z == 0));
+        Assert.All(new[] { "front", "Untagged" }, tag => Assert.True(moved[tag].x > 1 && moved[tag].z > 0.5f && moved[tag].y == 0));
+        Assert.Equal(Vector3.zero, moved["Disk"]);
+        Assert.True(diskAngles.y > 10 && diskAngles.x < 0.01f && diskAngles.z < 0.01f);
         Host.Start();
         StartLevel(20);
         Transform body = GameObject.FindObjectOfType<RevolingScript>().transform;
         Say("wait 1");
         Assert.True(body.rotation.eulerAngles.z > 10);
+    }
+
+    public static TheoryData<int> Levels => new TheoryData<int>(Enumerable.Range(0, 30));
+
+    [Theory]
+    [MemberData(nameof(Levels))]
+    public void EveryLevelShowsOrSendsUpAtLeastItsTarget(int level)
+    {
+        for (int i = 0; i < level; i++)
+        {
+            PlayerPrefs.SetInt(LevelMenu.levelScores[i], 100);
+        }
+        Say("click PlayButton");
+        int target = int.Parse(Find<LevelMenu>().TargetValue.text.Split(' ')[0]);
+        Say("click LevelStart");
+        Assert.Equal(level, LevelMenu.levelSelection);
+        var balloons = new HashSet<BaloonScrip>();
+        while (!DataPanelScrip.isDead)
+        {
+            balloons.UnionWith(Object.FindObjectsOfType<BaloonScrip>().Where(balloon => !balloon.gameObject.CompareTag("AmmoBox")));
+            Host.Frame();
+        }
+        Assert.InRange(balloons.Count, target, int.MaxValue);
     }
 
     [Fact]
