@@ -29,6 +29,7 @@ public static class Scenes
                 break;
             case "ShootRoom":
                 Level();
+                // Spots 8 to 10 hold two balloons each, so the three sets show 7, 9 and 10.
                 Add<ShootRoom>("ShootRoom").balloonSpot = Targets(10, 7);
                 break;
             case "LevelOne":
