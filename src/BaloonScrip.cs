@@ -21,9 +21,6 @@ public class BaloonScrip : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Every spawned balloon clears the shared pickup flag, so the pickup message can end
-        // before its 1.5 seconds.
-        DataPanelScrip.AmmoPickUpFlag = false;
         rb = GetComponent<Rigidbody>();
         rb.useGravity = false;
         Scene scene = SceneManager.GetActiveScene();
@@ -50,7 +47,7 @@ public class BaloonScrip : MonoBehaviour
             if (gameObject.tag == "AmmoBox")
             {                                                           
                 DataPanelScrip.currentAmmoLevel+=bulletsIncreament;
-                StartCoroutine(AmmoPicked());
+                FindObjectOfType<DataPanelScrip>().StartCoroutine(AmmoPicked());   // Runs on the panel, as the box is destroyed before 1.5 seconds.
             }                                                                
             
             StartCoroutine(BalloonDestroy());                             

@@ -35,8 +35,8 @@ public class CrossAnimation : MonoBehaviour
             Downcurs.GetComponent<Animator>().enabled = true;
             Leftcurs.GetComponent<Animator>().enabled = true;
             Rightcurs.GetComponent<Animator>().enabled = true;
-            // Every click starts its own timer, so a quick second click can be cut short by the
-            // first click's timer.
+            // A new click stops the last click's timer, so each shot's animation runs its full time.
+            StopAllCoroutines();
             StartCoroutine(WaitingAnim());
         }
     }

@@ -27,9 +27,8 @@ public class GunShot : MonoBehaviour
         {
             if (Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out shot))                // Raycasting a bullet (far into the tap)
             {
-                // SendMessage requires a receiver by default, so hitting an object without
-                // BaloonLife logs an error.
-                shot.transform.SendMessage("BaloonLife", damageAmount);             // Sending MSG (with argument) to the hit baloon.
+                // Hitting an object without BaloonLife, such as a wall, is not an error.
+                shot.transform.SendMessage("BaloonLife", damageAmount, SendMessageOptions.DontRequireReceiver);             // Sending MSG (with argument) to the hit baloon.
             }
         }
         

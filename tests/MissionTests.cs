@@ -20,7 +20,7 @@ public class MissionTests : Play
     }
 
     [Fact]
-    public void ShootingAnAmmoBoxAddsTheBonusAndShowsItUntilTheNextBalloon()
+    public void ShootingAnAmmoBoxAddsTheBonusAndShowsItForASecondAndAHalf()
     {
         StartLevel(21);
         BalloonManager.ballonFreq = 0.1f;
@@ -34,9 +34,7 @@ public class MissionTests : Play
         Assert.Contains("AmmoPickUp: +10  Bullets\n", Host.Screen());
         Say("wait 1.3");
         Assert.Equal("+10\n Bullets", Find<DataPanelScrip>().AmmoPickUpText.text);
-        int spawned = LevelTests.Spawned().Length;
-        Assert.True(RunUntil(() => LevelTests.Spawned().Length > spawned));
-        Host.Frame();
+        Say("wait 0.2");
         Assert.Null(Find<DataPanelScrip>().AmmoPickUpText.text);
     }
 

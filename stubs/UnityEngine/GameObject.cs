@@ -198,9 +198,9 @@ namespace UnityEngine
 
         /// <summary>
         /// Calls the named method on every script of this object, as Unity does; an error line
-        /// when none of them has it.
+        /// when none of them has it and the options require a receiver.
         /// </summary>
-        public void SendMessage(string methodName, object value)
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool received = false;
             foreach (Component component in gameObject.components.ToArray())
@@ -212,7 +212,7 @@ namespace UnityEngine
                     received = true;
                 }
             }
-            if (!received)
+            if (!received && options == SendMessageOptions.RequireReceiver)
             {
                 Console.WriteLine("SendMessage " + methodName + " has no receiver!");
             }
@@ -229,5 +229,11 @@ namespace UnityEngine
     public class Behaviour : Component
     {
         public bool enabled = true;
+    }
+
+    public enum SendMessageOptions
+    {
+        RequireReceiver,
+        DontRequireReceiver
     }
 }

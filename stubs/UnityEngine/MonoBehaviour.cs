@@ -25,6 +25,11 @@ namespace UnityEngine
             return coroutine;
         }
 
+        public void StopAllCoroutines()
+        {
+            coroutines.ForEach(c => c.done = true);
+        }
+
         internal void Wake()
         {
             if (!awoken)
