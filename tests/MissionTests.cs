@@ -100,11 +100,7 @@ public class MissionTests : Play
     [MemberData(nameof(Levels))]
     public void EveryLevelShowsOrSendsUpAtLeastItsTarget(int level)
     {
-        for (int i = 0; i < level; i++)
-        {
-            PlayerPrefs.SetInt(LevelMenu.levelScores[i], 100);
-        }
-        Say("click PlayButton");
+        OpenLevelMenuAt(level);
         int target = int.Parse(Find<LevelMenu>().TargetValue.text.Split(' ')[0]);
         Say("click LevelStart");
         Assert.Equal(level, LevelMenu.levelSelection);

@@ -45,15 +45,24 @@ public abstract class Play : IDisposable
 
     /// <summary>
     /// Stores winning scores for the levels before this index, so the level menu opens it and
-    /// chooses it, then starts it.
+    /// chooses it.
     /// </summary>
-    protected static void StartLevel(int index)
+    protected static void OpenLevelMenuAt(int index)
     {
         for (int i = 0; i < index; i++)
         {
             PlayerPrefs.SetInt(LevelMenu.levelScores[i], 100);
         }
-        Say("click PlayButton", "click LevelStart");
+        Say("click PlayButton");
+    }
+
+    /// <summary>
+    /// Opens the level menu at this index, then starts the level.
+    /// </summary>
+    protected static void StartLevel(int index)
+    {
+        OpenLevelMenuAt(index);
+        Say("click LevelStart");
         Assert.Equal(index, LevelMenu.levelSelection);
     }
 
