@@ -16,7 +16,7 @@ public class BaloonScrip : MonoBehaviour
     public ParticleSystem balloonParticles;                // Balloon destroy effect.
     public GameObject BalloonSphere;                       // "balloonParticles" are not colisoble. So only main balloons are destroyed/deactived on hit.
     private string sceneName;                              // To check current scene.
-    private bool balloonBrusted;                           // One hit history flag.
+    private bool balloonBurst;                             // One hit history flag.
     
     // Start is called before the first frame update
     void Start()
@@ -36,12 +36,12 @@ public class BaloonScrip : MonoBehaviour
         }
 
         flyingSpeed = balloonSpeed;
-        // The hit is handled here rather than in BaloonLife. Setting balloonBrusted makes later
+        // The hit is handled here rather than in BaloonLife. Setting balloonBurst makes later
         // damage ignored, so a balloon is counted and rewarded once.
         if (baloonLife <= 0)
         {
             baloonLife = 1;
-            balloonBrusted = true;
+            balloonBurst = true;
             DataPanelScrip.balloonShot++;
 
             if (gameObject.tag == "AmmoBox")
@@ -84,7 +84,7 @@ public class BaloonScrip : MonoBehaviour
     public void BaloonLife(int damageAmount)                                                      
     {
         // After the balloon bursts, further damage is ignored.
-        if (!balloonBrusted)
+        if (!balloonBurst)
         {
             baloonLife -= damageAmount;                                                          
         }
