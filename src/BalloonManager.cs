@@ -22,8 +22,7 @@ public class BalloonManager : MonoBehaviour
     void Start()
     {
         freq = ballonFreq;
-        Scene scene = SceneManager.GetActiveScene();
-        sceneName = scene.name;
+        sceneName = SceneManager.GetActiveScene().name;
         StartCoroutine(FlyBalloon());
     }
     private void Update()

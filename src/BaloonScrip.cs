@@ -23,8 +23,7 @@ public class BaloonScrip : MonoBehaviour
     {
         rb = GetComponent<Rigidbody>();
         rb.useGravity = false;
-        Scene scene = SceneManager.GetActiveScene();
-        sceneName = scene.name;
+        sceneName = SceneManager.GetActiveScene().name;
     }
 
     // Update is called once per frame
