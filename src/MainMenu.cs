@@ -18,7 +18,7 @@ public enum DialogInterface
 
 public class MainMenu : MonoBehaviour {
 
-	bool showLogoutAlert;
+	bool showExitAlert;
 
 	public AdsScript adsPanel;
 
@@ -67,12 +67,12 @@ public class MainMenu : MonoBehaviour {
 		if (Input.GetKey(KeyCode.Escape))
 		{
 			
-			if(showLogoutAlert) return;
+			if(showExitAlert) return;
 			
 			NativeFunctions.ShowAlert("Do you want to exit the game?",
-			                          "Exit", "Yes", "No", string.Empty, ShowLogoutAction);
+			                          "Exit", "Yes", "No", string.Empty, ShowExitAction);
 			
-			showLogoutAlert = true;
+			showExitAlert = true;
 			
 			
 		}
@@ -82,12 +82,12 @@ public class MainMenu : MonoBehaviour {
 	
 
 	// native alert box , when android back button pressed
-	void ShowLogoutAction(DialogInterface w)
+	void ShowExitAction(DialogInterface button)
 	{
 		// Cleared for any button, so dismissing with No lets Escape open the alert again.
-		showLogoutAlert = false;
+		showExitAlert = false;
 		
-		if (w == DialogInterface.Positive)
+		if (button == DialogInterface.Positive)
 		{
 			
 			Application.Quit();         
