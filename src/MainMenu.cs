@@ -101,8 +101,8 @@ public class MainMenu : MonoBehaviour {
 	public void ShareApp()
 	{
 
-		string sharebody = "Shoot The Balloon";
-		string sharealert = "http://link.example/install \n Hey! Install the 3D shooting game through above link to revive your childhood video games memories";
+		string shareSubject = "Shoot The Balloon";
+		string shareText = "http://link.example/install \n Hey! Install the 3D shooting game through above link to revive your childhood video games memories";
 
 		AndroidJavaClass intentClass = new AndroidJavaClass ("android.content.Intent");
 		AndroidJavaObject intentObject = new AndroidJavaObject ("android.content.Intent");
@@ -110,8 +110,8 @@ public class MainMenu : MonoBehaviour {
 		// the user pick an app to share with.
 		intentObject.Call<AndroidJavaObject> ("setAction", intentClass.GetStatic<string> ("ACTION_SEND"));
 		intentObject.Call<AndroidJavaObject> ("setType", "text/plain");
-		intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_SUBJECT"), sharebody);
-		intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_TEXT"), sharealert);
+		intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_SUBJECT"), shareSubject);
+		intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_TEXT"), shareText);
 
 		AndroidJavaClass unity = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject> ("currentActivity");
